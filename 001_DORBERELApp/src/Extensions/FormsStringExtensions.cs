@@ -1,0 +1,35 @@
+using Xamarin.Forms;
+using DORBEREL.App.Config;
+using System;
+
+namespace DORBEREL.App.Extensions
+{
+    public static class FormsStringExtensions
+    {
+        /// <summary>
+        /// Dots are dropped and the digits parsed, so "1.2.10" becomes 1210. An empty string gives
+        /// 0. Null or non-numeric input gives -1.
+        /// </summary>
+        public static double AppVersionToDouble(this string version)
+        {
+            try
+            {
+                var v = version.Split('.');
+                var value = "";
+                foreach (var x in v)
+                {
+                    value += x;
+                }
+                if (value.Length < 1)
+                {
+                    return 0;
+                }
+                return double.Parse(value);
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+    }
+}

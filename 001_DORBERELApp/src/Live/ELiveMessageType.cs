@@ -1,0 +1,17 @@
+namespace DORBEREL.App.Live
+{
+            /// <summary>
+            /// Other is 0, so an unset value reads as Other.
+            /// </summary>
+            public enum ELiveMessageType
+            {
+                //其它消息
+                Other = 0,
+
+                //用户发消息
+                NewMessage,
+
+                //系统消息
+                SystemMessage,
+            }
+        }

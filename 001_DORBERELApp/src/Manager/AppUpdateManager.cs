@@ -1,0 +1,54 @@
+using System;
+using DORBEREL.App.Services;
+using Plugin.DownloadManager;
+using Plugin.DownloadManager.Abstractions;
+using Plugin.Connectivity;
+using Xamarin.Forms;
+using DORBEREL.App.Controls;
+using DORBEREL.App.Models;
+
+namespace DORBEREL.App.Manager
+{
+    public class AppUpdateManager
+    {
+        public static void DownLoadAndroidAPK(string url, string fileName, Action<double> action)
+        {
+            IDownloadManager manager = CrossDownloadManager.Current;
+            string filePath = DependencyService.Get<ILocalPath>().LocalStorePath(fileName);
+
+            manager.PathNameForDownloadedFile =
+                (IDownloadFile arg) => { return filePath; };
+
+            IDownloadFile file =
+                manager.CreateDownloadFile(url);
+
+            ((System.ComponentModel.INotifyPropertyChanged)file).PropertyChanged +=
+                (sender, e) =>
+                {
+                    if (e.PropertyName == "TotalBytesExpected" || e.PropertyName == "TotalBytesWritten")
+                    {
+                        var totalWegith = (sender as IDownloadFile).TotalBytesExpected;
+                        var totalWritten = (sender as IDownloadFile).TotalBytesWritten;
+                        if (totalWegith > 0)
+                        {
+                            var percent = Math.Round(totalWritten / totalWegith * 100);
+                            action?.Invoke(percent);
+                            if (percent == 100)
+                            {
+                                Device.BeginInvokeOnMainThread(() => {
+                                    OpenAPK(filePath);
+                                });
+                            }
+                        }
+                    }
+                };
+
+            manager.Start(file, true);
+        }
+
+        public static void OpenAPK(string path)
+        {
+            DependencyService.Get<IAndroidOpenAPK>().OpenAPK(path);
+        }
+    }
+}

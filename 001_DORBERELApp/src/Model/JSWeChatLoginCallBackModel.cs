@@ -1,0 +1,9 @@
+namespace DORBEREL.App.Model
+{
+    /// <summary>
+    /// Callback envelope for WeChat login, with the user info as data.
+    /// </summary>
+    public class JSWeChatLoginCallBackModel : JSCallbackBase<WXUserInfoModel>
+    {
+    }
+}

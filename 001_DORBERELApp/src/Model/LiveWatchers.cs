@@ -1,0 +1,7 @@
+namespace DORBEREL.App.Model
+{
+    public class LiveWatchers
+    {
+        public string imgURL;
+    }
+}

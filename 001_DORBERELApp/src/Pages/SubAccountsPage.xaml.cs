@@ -1,0 +1,97 @@
+using System;
+using DORBEREL.App.Controls;
+using DORBEREL.App.Services;
+using DORBEREL.App.WebView;
+using Plugin.Connectivity;
+using Plugin.Connectivity.Abstractions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using DORBEREL.App.Views;
+
+namespace DORBEREL.App.Pages
+{
+    public partial class SubAccountsPage : ContentPage
+    {
+        public FormsWebView web = new FormsWebView();
+        PageErrorView errView;
+
+        public SubAccountsPage(string url)
+        {
+            InitializeComponent();
+
+            NavigationPage.SetHasNavigationBar(this, false);
+            CrossConnectivity.Current.ConnectivityChanged += (sender, e) =>
+            {
+                if (!e.IsConnected)
+                {
+                    errView.IsVisible = true;
+                    errView.IsHidden(false);
+                    errView.SetType(PageErrorType.NetWorkError);
+                    web.IsVisible = false;
+                }
+                else
+                {
+                    errView.IsVisible = false;
+                    errView.IsHidden(true);
+                    web.IsVisible = true;
+                }
+            }; //注册网络监听
+            InitItems(url);
+        }
+
+        void InitItems(string urlString)
+        {
+            errView = new PageErrorView(web);
+            errView.IsVisible = false;
+            rootGrid.Children.Add(errView, 0, 2);
+
+            var pro = new ProgressBarView();
+            rootGrid.Children.Add(pro, 0, 0);
+            switch (Device.RuntimePlatform)
+            {
+                case Device.iOS:
+                    Label b = new Label()
+                    {
+                        HeightRequest = 20,
+                        BackgroundColor = Color.Black
+                    };
+                    rootGrid.Children.Add(b, 0, 1);
+                    break;
+            }
+
+            web.ContentType = WebViewContentType.Internet;
+            web.Uri = urlString;
+
+            web.ProgessCallBack(process =>
+            {
+                Device.BeginInvokeOnMainThread(() =>{
+                    pro.ProgessChange(process);
+                });
+            });
+            rootGrid.Children.Add(web, 0, 3);
+            web.NavigationErrored += obj =>
+            {
+                switch (obj.Code)
+                {
+                    case -1009:
+                    case -1005:
+                        errView.SetType(PageErrorType.WebLoadError);
+                        errView.IsVisible = true;
+                        errView.IsHidden(false);
+                        web.IsVisible = false;
+                        break;
+                    default:
+                        break;
+                }
+            };
+
+            if (Device.RuntimePlatform == Device.Android)
+            {
+                var android = DependencyService.Get<IAndroidBackPressedServices>();
+                android.OnBackPressed(isBack => {
+                    Device.BeginInvokeOnMainThread(() => { Navigation.PopModalAsync(); });
+                });
+            }
+        }
+    }
+}
