@@ -23,14 +23,13 @@ using Plugin.DownloadManager;
 using DORBEREL.App.Manager;
 using DORBEREL.App.Views;
 using DORBEREL.App.WebView;
-using DORBEREL.App.Model.Pay;
 
 namespace DORBEREL.App
 {
 	public partial class MainPage : ContentPage
 	{
 
-        string urlString = "http://mobile.example/";
+        string urlString = WebViewConfig.Url;
 
 
         IDisplayService display = DependencyService.Get<IDisplayService>();
@@ -773,7 +772,7 @@ namespace DORBEREL.App
             {
                 if (mediaPicker.IsPhotosSupported)
                 {
-                    file = await mediaPicker.SelectPhotoAsync(autoReduce: true, reduceSize: 50);
+                    file = await mediaPicker.SelectPhotoAsync(true, 50);
                 }
             }
             else if (jsModel.Type == "Camera")

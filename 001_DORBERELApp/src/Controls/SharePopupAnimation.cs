@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Rg.Plugins.Popup.Enums;
 using Rg.Plugins.Popup.Interfaces.Animations;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;

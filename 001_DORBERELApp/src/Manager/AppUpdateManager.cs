@@ -5,7 +5,6 @@ using Plugin.DownloadManager.Abstractions;
 using Plugin.Connectivity;
 using Xamarin.Forms;
 using DORBEREL.App.Controls;
-using DORBEREL.App.Models;
 
 namespace DORBEREL.App.Manager
 {

@@ -1,4 +1,4 @@
-namespace DORBEREL.App.Live
+namespace DORBEREL.App.Live.LiveModel
 {
             /// <summary>
             /// Other is 0, so an unset value reads as Other.
@@ -13,5 +13,8 @@ namespace DORBEREL.App.Live
 
                 //系统消息
                 SystemMessage,
+
+                //退出房间
+                ExitRoom,
             }
         }
