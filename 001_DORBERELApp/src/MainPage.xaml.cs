@@ -49,7 +49,7 @@ namespace DORBEREL.App
                     errView.IsHidden(false);
                     errView.SetType(PageErrorType.NetWorkError);
                     web.IsVisible = false;
-
+                    isNeedReload = true;
                 }
                 else
                 {
@@ -278,7 +278,7 @@ namespace DORBEREL.App
         {
             var model = new JSWeChatLoginCallBackModel();
             model.JSCallType = JSAPPCallType.WeChatLogin;
-            string accessTokenUrl = "https://api.weixin.qq.com/sns/oauth2/access_token?appid=YOUR_WECHAT_APP_ID&secret=YOUR_WECHAT_APP_SECRET&code=" + obj + "&grant_type=authorization_code";
+            string accessTokenUrl = WeChatConfig.WX_OAUTH_URL + "access_token?appid=" + WeChatConfig.AppID + "&secret=" + WeChatConfig.AppSecret + "&code=" + obj + "&grant_type=authorization_code";
             try
             {
 
@@ -318,7 +318,7 @@ namespace DORBEREL.App
 
         WXUserInfoModel GetUserInfo(Dictionary<string, string> dic)
         {
-            string infoUrl = "https://api.weixin.qq.com/sns/userinfo?access_token=" + dic["access_token"] + "&openid=" + dic["openid"];
+            string infoUrl = WeChatConfig.UserInfoUrl + "access_token=" + dic["access_token"] + "&openid=" + dic["openid"];
 
 
             var httpHelper = new HttpHelper();

@@ -66,7 +66,7 @@ namespace DORBEREL.App
 		void Login()
 		{
 			DependencyService.Get<IWeChatServices>().WeChatLogin(new Action<string>((obj) => {
-				var url = "https://api.weixin.qq.com/sns/oauth2/access_token?appid=YOUR_WECHAT_APP_ID&secret=YOUR_WECHAT_APP_SECRET&code=" + obj + "&grant_type=authorization_code";
+				var url = Config.WeChatConfig.WX_OAUTH_URL + "access_token?appid=" + Config.WeChatConfig.AppID + "&secret=" + Config.WeChatConfig.AppSecret + "&code=" + obj + "&grant_type=authorization_code";
 				HttpHelper _http = new HttpHelper();
 				var dic = _http.Get<Dictionary<string, string>>(url);
 				if (!dic.ContainsKey("errcode"))
@@ -82,7 +82,7 @@ namespace DORBEREL.App
 
 		void GetUserInfo(Dictionary<string, string> dic)
 		{
-			var url = "https://api.weixin.qq.com/sns/userinfo?access_token=" + dic["access_token"] + "&openid=" + dic["openid"];
+			var url = Config.WeChatConfig.UserInfoUrl + "access_token=" + dic["access_token"] + "&openid=" + dic["openid"];
 			HttpHelper _http = new HttpHelper();
 			try
 			{

@@ -28,7 +28,7 @@ namespace DORBEREL.App
                 DependencyService.Get<IWeChatServices>().WeChatLogin(obj =>
                 {
                     //通过code获取access_token
-                    string url = "https://api.weixin.qq.com/sns/oauth2/access_token?appid=YOUR_WECHAT_APP_ID&secret=YOUR_WECHAT_APP_SECRET&code=" + obj + "&grant_type=authorization_code";
+                    string url = DORBEREL.App.Config.WeChatConfig.WX_OAUTH_URL + "access_token?appid=" + DORBEREL.App.Config.WeChatConfig.AppID + "&secret=" + DORBEREL.App.Config.WeChatConfig.AppSecret + "&code=" + obj + "&grant_type=authorization_code";
 
                     HttpHelper httpHelper = new HttpHelper();
                     var result = httpHelper.Get<Dictionary<string, string>>(url);

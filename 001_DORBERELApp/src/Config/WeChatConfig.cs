@@ -8,12 +8,12 @@ namespace DORBEREL.App.Config
         /// <summary>
         /// 微信授权URL
         /// </summary>
-        public const string WX_OAUTH_URL = "https://api.weixin.qq.com/sns/oauth2/";
+        public static string WX_OAUTH_URL = "https://api.weixin.qq.com/sns/oauth2/";
 
         /// <summary>
         /// 微信登录获取用户信息UL
         /// </summary>
-        public const string UserInfoUrl = "https://api.weixin.qq.com/sns/userinfo?";
+        public static string UserInfoUrl = "https://api.weixin.qq.com/sns/userinfo?";
 
         public const string packageName = "com.belnovio.app";
 
