@@ -100,7 +100,13 @@ namespace DORBEREL.Device
             WebViewConfig.Url = Server.BaseUrl;
             WeChatConfig.WX_OAUTH_URL = Server.BaseUrl + "sns/oauth2/";
             WeChatConfig.UserInfoUrl = Server.BaseUrl + "sns/userinfo?";
-            ConfigureMore();
+            BELRENOPayConfig.BaseUrl = Server.BaseUrl;
+            GlobalConfig.PublickKey = Server.PublicKeyXml;
+            Com.Galrivel.Pay.MainApplication.AppId = BELRENOPayConfig.appID;
+            Com.Galrivel.Pay.MainApplication.MchId = BELRENOPayConfig.mch_id;
+            Com.Galrivel.Pay.MainApplication.BaseUrl = BELRENOPayConfig.BaseUrl;
+            Com.Galrivel.Pay.MainApplication.PayGateway = BELRENOPayConfig.OrderApi;
+            new Com.Galrivel.Pay.MainApplication();
 
             Xamarin.Forms.Device.PlatformServices = new PlatformServices(Loop, Settings.Platform);
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(new SystemResources());
@@ -113,7 +119,9 @@ namespace DORBEREL.Device
             DependencyService.RegisterSingleton<IAndroidOpenAPK>(new ApkInstaller(this));
             DependencyService.RegisterSingleton<IMediaPickerService>(new MediaPicker(this));
             DependencyService.RegisterSingleton<IWeChatServices>(new WeChatService(this));
-            RegisterMore();
+            DependencyService.RegisterSingleton<IRSAVerifyServices>(new RSAVerifyService());
+            DependencyService.RegisterSingleton<IAliPayServices>(new AliPayService(this));
+            DependencyService.RegisterSingleton<IWFTPayServices>(new WFTPayService(this));
             ((ConnectivityImplementation)CrossConnectivity.Current).Report(true);
 
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => Dialog(page, args,
@@ -140,8 +148,6 @@ namespace DORBEREL.Device
             }).Wait();
         }
 
-        partial void ConfigureMore();
-        partial void RegisterMore();
 
         void Dialog(Page page, object args, string text)
         {

@@ -26,11 +26,11 @@ namespace DORBEREL.App.Config
         /// <summary>
         /// 接口域名
         /// </summary>
-        public const string BaseUrl = "https://pay.swiftpass.cn/";
+        public static string BaseUrl = "https://pay.swiftpass.cn/";
         /// <summary>
         /// 统一下单API
         /// </summary>
-        public const string OrderApi = "pay/gateway";
+        public static string OrderApi = "pay/gateway";
 
         /// <summary>
         /// App服务

@@ -12,7 +12,7 @@ namespace DORBEREL.App.Config
         /// <summary>
         ///  公钥
         /// </summary>
-        public const string PublickKey = "YOUR_RSA_PUBLIC_KEY_XML";
+        public static string PublickKey = "YOUR_RSA_PUBLIC_KEY_XML";
 
         /// <summary>
         /// JS签名加密Key

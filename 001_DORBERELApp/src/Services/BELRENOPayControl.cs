@@ -38,7 +38,7 @@ namespace DORBEREL.App.Services
 
             ////拼接XML发送
             HttpHelper helper = new HttpHelper();
-            var xmlelement = helper.PostXML<Model.BELRENOPay.xml>("https://pay.swiftpass.cn/pay/gateway", mch.ToXML(stringA));
+            var xmlelement = helper.PostXML<Model.BELRENOPay.xml>(Config.BELRENOPayConfig.BaseUrl + Config.BELRENOPayConfig.OrderApi, mch.ToXML(stringA));
 
 
             //判断返回码
@@ -60,7 +60,7 @@ namespace DORBEREL.App.Services
             stringA.Add("sign", SignTool.Sign(stringA, "YOUR_SIGN_KEY"));
             ////拼接XML发送
             HttpHelper helper = new HttpHelper();
-            var xmlelement = helper.PostXML<Model.BELRENOPay.xml>("https://pay.swiftpass.cn/pay/gateway", model.ToXML(stringA));
+            var xmlelement = helper.PostXML<Model.BELRENOPay.xml>(Config.BELRENOPayConfig.BaseUrl + Config.BELRENOPayConfig.OrderApi, model.ToXML(stringA));
             if (xmlelement.status == 0)
             {
                 DependencyService.Get<IWFTPayServices>().Pay(model.total_fee, "pay.weixin.app", xmlelement.token_id, action);
