@@ -26,7 +26,7 @@ namespace DORBEREL.Device
             var rest = space < 0 ? "" : line.Substring(space + 1).Trim();
             if (verb == "quit")
                 return false;
-            Loop.Invoke(() =>
+            var done = Loop.Invoke(() =>
             {
                 switch (verb)
                 {
@@ -51,7 +51,15 @@ namespace DORBEREL.Device
                             Print("[phone] unknown command: " + line);
                         break;
                 }
-            }).Wait();
+            });
+            try
+            {
+                done.Wait();
+            }
+            catch (AggregateException e)
+            {
+                Print("[crash] " + e.InnerException);
+            }
             return true;
         }
 
@@ -100,7 +108,7 @@ namespace DORBEREL.Device
                         break;
                     case ListView list when list.ItemsSource != null:
                         foreach (var row in list.ItemsSource)
-                            Print("[look]   row " + row);
+                            Print("[look]   row " + Row(list, row));
                         break;
                     case App.Controls.FormsWebView web:
                         Print("[look]   web page " + (webViews.TryGetValue(web, out var standIn) ? standIn.Current : web.Uri));
@@ -110,6 +118,23 @@ namespace DORBEREL.Device
             lock (dialogs)
                 if (dialogs.Count > 0)
                     Print("[look] dialog open: " + dialogs.Last().args.GetType().Name.Replace("Arguments", ""));
+        }
+
+        /// <summary>A list row as the platform draws it: its cell from the template, bound to the item.</summary>
+        static string Row(ListView list, object item)
+        {
+            if (list.ItemTemplate?.CreateContent() is Cell cell)
+            {
+                cell.BindingContext = item;
+                switch (cell)
+                {
+                    case TextCell t: return t.Text;
+                    case ViewCell v:
+                        return string.Join(" ", new[] { v.View }.Concat(v.View.Descendants()).OfType<Label>()
+                                                      .Select(l => l.FormattedText?.ToString() ?? l.Text).Where(t => !string.IsNullOrEmpty(t)));
+                }
+            }
+            return item?.ToString();
         }
 
         void Tap(string name)
@@ -149,7 +174,7 @@ namespace DORBEREL.Device
                         return;
                     case ListView list when list.ItemsSource != null:
                         var rows = list.ItemsSource.Cast<object>().ToList();
-                        var index = rows.FindIndex(r => r?.ToString() == name);
+                        var index = rows.FindIndex(r => Row(list, r) == name);
                         if (index >= 0)
                         {
                             list.NotifyRowTapped(index, null);
@@ -196,6 +221,9 @@ namespace DORBEREL.Device
             KeyboardShown(true);
             entry.GetType().GetProperty("Text").SetValue(entry, text);
             Print($"[phone] typed \"{text}\"");
+            // iOS has no send button beside the entry: the keyboard's return key ends the typing.
+            if (Settings.Platform == Xamarin.Forms.Device.iOS && entry is Entry done)
+                done.SendCompleted();
             KeyboardShown(false);
         }
 

@@ -109,6 +109,7 @@ namespace DORBEREL.Device
             new Com.Galrivel.Pay.MainApplication();
 
             Xamarin.Forms.Device.PlatformServices = new PlatformServices(Loop, Settings.Platform);
+            ExpressionSearch.Default = new ExpressionSearcher();
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(new SystemResources());
             DependencyService.RegisterSingleton<IStorageService>(new StorageService(Settings.DataDir));
             DependencyService.RegisterSingleton<IDeviceInfoServices>(new DeviceInfoService(this));
@@ -122,6 +123,7 @@ namespace DORBEREL.Device
             DependencyService.RegisterSingleton<IRSAVerifyServices>(new RSAVerifyService());
             DependencyService.RegisterSingleton<IAliPayServices>(new AliPayService(this));
             DependencyService.RegisterSingleton<IWFTPayServices>(new WFTPayService(this));
+            RegisterLive();
             ((ConnectivityImplementation)CrossConnectivity.Current).Report(true);
 
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => Dialog(page, args,
@@ -139,10 +141,11 @@ namespace DORBEREL.Device
                 while (PopupNavigation.PopupStack.Count > 0)
                     PopupNavigation.PopAsync(false);
                 App = new App.App();
-                App.ModalPushing += (s, e) => Top()?.SendDisappearing();
-                App.ModalPushed += (s, e) => Show(Current(e.Modal));
-                App.ModalPopping += (s, e) => Current(e.Modal).SendDisappearing();
-                App.ModalPopped += (s, e) => { Top().SendAppearing(); Refresh(); };
+                // The app may push and pop from any thread; the screen changes on the main thread.
+                App.ModalPushing += (s, e) => { var under = Top(); Loop.Post(() => under?.SendDisappearing()); };
+                App.ModalPushed += (s, e) => Loop.Post(() => Show(Current(e.Modal)));
+                App.ModalPopping += (s, e) => Loop.Post(() => Current(e.Modal).SendDisappearing());
+                App.ModalPopped += (s, e) => Loop.Post(() => { Top().SendAppearing(); Refresh(); });
                 Show(Top());
                 App.SendStart();
             }).Wait();

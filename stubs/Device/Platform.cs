@@ -75,15 +75,14 @@ namespace DORBEREL.Device
         public void Stop() => queue.CompleteAdding();
     }
 
+    /// <summary>Forms keeps one ticker for the process; it ticks on the main thread of the phone running now.</summary>
     class DeviceTicker : Ticker
     {
-        readonly MainLoop loop;
+        public static MainLoop Loop;
         Timer timer;
 
-        public DeviceTicker(MainLoop loop) { this.loop = loop; }
-
         protected override void EnableTimer() =>
-            timer = new Timer(_ => loop.Post(() => SendSignals()), null, 16, 16);
+            timer = new Timer(_ => Loop.Post(() => SendSignals()), null, 16, 16);
 
         protected override void DisableTimer()
         {
@@ -99,6 +98,7 @@ namespace DORBEREL.Device
         public PlatformServices(MainLoop loop, string platform)
         {
             this.loop = loop;
+            DeviceTicker.Loop = loop;
             RuntimePlatform = platform;
         }
 
@@ -110,7 +110,7 @@ namespace DORBEREL.Device
 
         public void BeginInvokeOnMainThread(Action action) => loop.Post(action);
 
-        public Ticker CreateTicker() => new DeviceTicker(loop);
+        public Ticker CreateTicker() => new DeviceTicker();
 
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
 
@@ -142,6 +142,41 @@ namespace DORBEREL.Device
         {
             Timer timer = null;
             timer = new Timer(_ => loop.Post(() => { if (!callback()) timer.Dispose(); }), null, interval, interval);
+        }
+    }
+
+    /// <summary>Finds the views a layout expression reads (RelativeLayout's BoundsConstraint.FromExpression).</summary>
+    class ExpressionSearcher : System.Linq.Expressions.ExpressionVisitor, IExpressionSearch
+    {
+        readonly System.Collections.Generic.List<object> found = new System.Collections.Generic.List<object>();
+
+        public System.Collections.Generic.List<T> FindObjects<T>(System.Linq.Expressions.Expression expression) where T : class
+        {
+            found.Clear();
+            Visit(expression);
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.OfType<T>(found)));
+        }
+
+        static object Evaluate(System.Linq.Expressions.Expression e)
+        {
+            switch (e)
+            {
+                case System.Linq.Expressions.ConstantExpression c: return c.Value;
+                case System.Linq.Expressions.MemberExpression m:
+                    var owner = m.Expression == null ? null : Evaluate(m.Expression);
+                    if (owner == null && m.Expression != null)
+                        return null;
+                    return m.Member is FieldInfo f ? f.GetValue(owner) : ((PropertyInfo)m.Member).GetValue(owner);
+                default: return null;
+            }
+        }
+
+        protected override System.Linq.Expressions.Expression VisitMember(System.Linq.Expressions.MemberExpression node)
+        {
+            var value = Evaluate(node);
+            if (value != null)
+                found.Add(value);
+            return base.VisitMember(node);
         }
     }
 

@@ -242,6 +242,7 @@ namespace DORBEREL.App.Live
                     //分享
                         SharePopupPage mypopuppage = new SharePopupPage("wx", "微信", "pyq", "朋友圈", (type, arg2) =>
                         {
+                        Rg.Plugins.Popup.Services.PopupNavigation.PopAsync(true);
                     });
 
                     await Rg.Plugins.Popup.Extensions.NavigationExtension.PushPopupAsync(Navigation, mypopuppage, true);
@@ -353,9 +354,7 @@ namespace DORBEREL.App.Live
                                 .MuteMember(userid, roomId, !sender.user.isMute, (model) => { 
                                     if(model.IsSuccess)
                                     {
-                                        // The flag follows call success rather than the requested
-                                        // value.
-                                        sender.user.isMute = true;
+                                        sender.user.isMute = !sender.user.isMute;
                                     }
                                     else
                                     {

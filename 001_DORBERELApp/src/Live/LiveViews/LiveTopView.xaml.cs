@@ -644,6 +644,7 @@ namespace DORBEREL.App.Live.LiveViews
             Placeholder = "  说点什么吧";
             PlaceholderColor = Color.Gray;
             FontSize = 14;
+            Completed += (sender, e) => sendAction?.Invoke(this);
         }
 
         public void Clear()
