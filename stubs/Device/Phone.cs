@@ -123,6 +123,10 @@ namespace DORBEREL.Device
             DependencyService.RegisterSingleton<IRSAVerifyServices>(new RSAVerifyService());
             DependencyService.RegisterSingleton<IAliPayServices>(new AliPayService(this));
             DependencyService.RegisterSingleton<IWFTPayServices>(new WFTPayService(this));
+            var camera = new CameraService(this);
+            DependencyService.RegisterSingleton<ICameraService>(camera);
+            DependencyService.RegisterSingleton<IImagePickerServices>(camera);
+            DependencyService.RegisterSingleton<ICacheFileService>(new CacheFileService(this));
             RegisterLive();
             ((ConnectivityImplementation)CrossConnectivity.Current).Report(true);
 

@@ -213,3 +213,63 @@ namespace DORBEREL.Device
         }
     }
 }
+
+namespace DORBEREL.Device
+{
+    /// <summary>The camera and the photo pickers: the gallery folder, and the camera's blank picture.</summary>
+    class CameraService : ICameraService, IImagePickerServices
+    {
+        readonly Phone phone;
+
+        public CameraService(Phone phone) { this.phone = phone; }
+
+        CameraResult Result(string path)
+        {
+            if (path == null)
+                return null;
+            phone.Print("[phone] picture " + Path.GetFileName(path));
+            return new CameraResult { Picture = ImageSource.FromFile(path), FilePath = path };
+        }
+
+        public Task<CameraResult> TakePictureAsync() => Task.FromResult(Result(phone.TakePicture()));
+
+        public Task<CameraResult> GetPhotoAsync() => Task.FromResult(Result(phone.Gallery().FirstOrDefault()));
+
+        ImagePickerResult Picked(IList<string> paths)
+        {
+            foreach (var path in paths)
+                phone.Print("[phone] picture " + Path.GetFileName(path));
+            return new ImagePickerResult { ImgPaths = paths.ToArray(), ImgByte = paths.Select(File.ReadAllBytes).ToList(), IsCanceled = paths.Count == 0 };
+        }
+
+        public void PickerPhotoLibrary(bool isEditing, Action<ImagePickerResult> action) => action?.Invoke(Picked(phone.Gallery().Take(1).ToList()));
+
+        public void OpenCamera(bool isEditing, Action<ImagePickerResult> action) => action?.Invoke(Picked(new[] { phone.TakePicture() }));
+
+        public void PickerImages(Action<ImagePickerResult> action) => action?.Invoke(Picked(phone.Gallery()));
+    }
+
+    /// <summary>The app's caches: the web view's pages, in MB.</summary>
+    class CacheFileService : ICacheFileService
+    {
+        readonly Phone phone;
+
+        public CacheFileService(Phone phone) { this.phone = phone; }
+
+        public float GetCacheSize()
+        {
+            lock (WebViewStandIn.Cache)
+                return WebViewStandIn.Cache.Values.Sum(v => v.Length) / 1024f / 1024f;
+        }
+
+        public void ClearCache() => ClearWebViewCache();
+
+        public void ClearWebViewCache()
+        {
+            var size = GetCacheSize();
+            lock (WebViewStandIn.Cache)
+                WebViewStandIn.Cache.Clear();
+            phone.Print($"[phone] web view cache cleared ({size * 1024 * 1024:0} bytes)");
+        }
+    }
+}
