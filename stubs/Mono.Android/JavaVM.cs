@@ -41,14 +41,6 @@ namespace Android.Runtime
             return this;
         }
 
-        public bool IsA(string name)
-        {
-            for (var c = this; c != null; c = c.Super)
-                if (c.Name == name)
-                    return true;
-            return false;
-        }
-
         internal JavaMethod Find(string name, string signature)
         {
             for (var c = this; c != null; c = c.Super)

@@ -40,8 +40,6 @@ namespace DORBEREL.App.Controls
         public event EventHandler GoBackRequested;
         public event EventHandler ClearCacheRequested;
 
-        public IEnumerable<string> CallbackNames => callbacks.Keys;
-
         public void RegisterCallback(string name, Action<string> action)
         {
             callbacks[name] = action;
