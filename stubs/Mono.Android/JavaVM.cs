@@ -85,7 +85,7 @@ namespace Android.Runtime
 
         static JavaVM()
         {
-            var obj = Define("java/lang/Object", null).Define("<init>", "()V", (s, a) => null);
+            Define("java/lang/Object", null).Define("<init>", "()V", (s, a) => null);
             Define("java/lang/String", "java/lang/Object");
             Define("java/lang/Integer", "java/lang/Object")
                 .Define("<init>", "(I)V", (s, a) => { s.Value = a[0]; return null; })

@@ -72,9 +72,11 @@ namespace Android.Runtime
 
     public static unsafe class JNIEnv
     {
-        static object[] Args(IntPtr method, JValue* args)
+        static object[] Args(IntPtr method, JValue* args) => Values(Id(method).Signature, args);
+
+        static object[] Values(string signature, JValue* args)
         {
-            var types = Descriptor.Parameters(Id(method).Signature);
+            var types = Descriptor.Parameters(signature);
             var values = new object[types.Count];
             for (int n = 0; n < values.Length; n++)
                 values[n] = args[n].As(types[n]);
@@ -153,13 +155,7 @@ namespace Android.Runtime
         {
             var self = JavaVM.Object(instance);
             fixed (JValue* p = constructorParameters)
-            {
-                var types = Descriptor.Parameters(jniCtorSignature);
-                var values = new object[types.Count];
-                for (int n = 0; n < values.Length; n++)
-                    values[n] = p[n].As(types[n]);
-                JavaVM.Invoke(self.Class, self, "<init>", jniCtorSignature, values);
-            }
+                JavaVM.Invoke(self.Class, self, "<init>", jniCtorSignature, Values(jniCtorSignature, p));
         }
 
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Virtual(jobject, jmethod, parms);
