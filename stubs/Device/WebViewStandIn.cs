@@ -74,13 +74,13 @@ namespace DORBEREL.Device
             web.HandleProgress(0.1);
             if (!CrossConnectivity.Current.IsConnected)
             {
-                Fail(url, -1009);
+                phone.Loop.Post(() => Fail(url, -1009));
                 return;
             }
             if (new Uri(url).Host != new Uri(phone.Server.BaseUrl).Host)
             {
                 // This machine reaches no host but the stand-in server's.
-                Fail(url, -1005);
+                phone.Loop.Post(() => Fail(url, -1005));
                 return;
             }
             Task.Run(async () =>

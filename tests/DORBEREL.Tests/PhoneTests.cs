@@ -89,6 +89,18 @@ namespace DORBEREL.Tests
         }
 
         [Fact]
+        public void Error_view_refresh_reloads_the_page()
+        {
+            using var phone = Phones.Start();
+            phone.WaitFor("[web] loaded");
+            phone.Do("net off");
+            int mark = phone.Do("tap 刷新");
+            phone.WaitFor("[web] load failed " + Phones.Server.BaseUrl + " (-1009)", mark);
+            mark = phone.Do("look");
+            phone.WaitFor("text 页面加载有误", mark);
+        }
+
+        [Fact]
         public void Share_popup_shares_to_the_chosen_scene_and_back_closes_it()
         {
             using var phone = Phones.Start();

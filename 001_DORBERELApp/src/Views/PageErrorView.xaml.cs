@@ -26,6 +26,10 @@ namespace DORBEREL.App.Views
             IniViews(true);
             btn.Clicked += delegate
             {
+                IsVisible = false;
+                IsHidden(true);
+                web.IsVisible = true;
+                web.WebReload();
             };
         }
 
@@ -36,6 +40,10 @@ namespace DORBEREL.App.Views
             IniViews(isHaveBar);
             btn.Clicked += delegate
             {
+                IsVisible = false;
+                IsHidden(true);
+                web.IsVisible = true;
+                web.WebReload();
             };
         }
 
