@@ -21,7 +21,7 @@ namespace DORBEREL.App
             this.message = message;
         }
 
-        public string Message
+        public override string Message
         {
             get { return this.message; }
         }

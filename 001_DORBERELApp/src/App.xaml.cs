@@ -174,6 +174,7 @@ namespace DORBEREL.App
             }
             catch (Exception)
             {
+                isExcute = false;
                 GlobalConfig.ServerVersion = DependencyService.Get<IDeviceInfoServices>().CurrentVersion().Version.AppVersionToDouble();
                 GlobalConfig.CurrentVersion = DependencyService.Get<IDeviceInfoServices>().CurrentVersion().Version.AppVersionToDouble();
             }

@@ -25,7 +25,7 @@ namespace DORBEREL.App
             }
             param.Add("Version", currentVersion);
 
-            var result = await Task.FromResult<bool>(new HttpHelper().Get<bool>(APIPath.CheckVersion, param));
+            var result = await Task.Run(() => new HttpHelper().Get<bool>(APIPath.CheckVersion, param));
 
             resultAction.Invoke(result);
         }

@@ -210,6 +210,7 @@ namespace DORBEREL.App
                     MultipartFormDataContent multipartContent = new MultipartFormDataContent();
                     multipartContent.Add(content);
                     HttpResponseMessage response = httpClient.PostAsync(url, multipartContent).Result;
+                    response.EnsureSuccessStatusCode();
                     return JsonConvert.DeserializeObject<TResult>(response.Content.ReadAsStringAsync().Result);
                 }
                 catch (HttpRequestException e)

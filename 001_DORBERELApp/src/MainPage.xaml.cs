@@ -23,6 +23,7 @@ using Plugin.DownloadManager;
 using DORBEREL.App.Manager;
 using DORBEREL.App.Views;
 using DORBEREL.App.WebView;
+using DORBEREL.App.Extensions;
 
 namespace DORBEREL.App
 {
@@ -210,7 +211,7 @@ namespace DORBEREL.App
         {
             Device.BeginInvokeOnMainThread(() => {
 
-                if (GlobalConfig.ServerVersion > 100)
+                if (GlobalConfig.ServerVersion > "1.0.0".AppVersionToDouble())
                 {
                     json = WebUtility.UrlEncode(json);
                 }
@@ -1028,7 +1029,7 @@ namespace DORBEREL.App
 
                                 var versionUrl = Newtonsoft.Json.JsonConvert.DeserializeObject<JSWABothPayModel>(obj);
 
-                                if (GlobalConfig.ServerVersion > 100)
+                                if (GlobalConfig.ServerVersion > "1.0.0".AppVersionToDouble())
                                 {
                                     BothPayMethodTwoAsync(versionUrl);
                                 }

@@ -53,7 +53,7 @@ namespace DORBEREL.App
             StringBuilder sb = new StringBuilder();
             foreach (var item in param)
             {
-                sb.Append(string.Format("{0}={1}&", item.Key, item.Value));
+                sb.Append(string.Format("{0}={1}&", item.Key, Uri.EscapeDataString(Convert.ToString(item.Value))));
             }
             if (url.Contains("?"))
             {
@@ -83,9 +83,9 @@ namespace DORBEREL.App
 
             var pairs = lstParameters.Select(m =>
             {
-                string[] items = m.Split("=", false);
-                return new { Key = items[0], value = items[1] };
-            }).ToDictionary(m => m.Key, m => m.value);
+                string[] items = m.Split(new[] { '=' }, 2);
+                return new { Key = items[0], value = items.Length > 1 ? items[1] : string.Empty };
+            }).GroupBy(m => m.Key).ToDictionary(m => m.Key, m => m.First().value);
             if (pairs.ContainsKey(key))
             {
                 return pairs[key];

@@ -30,8 +30,8 @@ namespace Rg.Plugins.Popup.Pages
 
         protected virtual Task OnAppearingAnimationEnd() => Task.CompletedTask;
 
-        /// <summary>True keeps the popup open.</summary>
-        protected virtual bool OnBackgroundClicked() => false;
+        /// <summary>True closes the popup.</summary>
+        protected virtual bool OnBackgroundClicked() => true;
 
         internal async Task Show()
         {
@@ -54,7 +54,7 @@ namespace Rg.Plugins.Popup.Pages
         public void SendBackgroundClicked()
         {
             BackgroundClicked?.Invoke(this, EventArgs.Empty);
-            if (!OnBackgroundClicked())
+            if (OnBackgroundClicked())
                 PopupNavigation.RemovePageAsync(this);
         }
     }

@@ -115,7 +115,7 @@ namespace DORBEREL.Server
                     return Json(Version(LatestVersion) > Version(query["Version"]));
                 case "download/dorberel.apk":
                     contentType = "application/vnd.android.package-archive";
-                    var apk = new byte[300 * 1024];
+                    var apk = new byte[int.TryParse(query["size"], out var size) ? size : 300 * 1024];
                     new Random(1).NextBytes(apk);
                     return apk;
                 case "AppInterface/UploadImage":

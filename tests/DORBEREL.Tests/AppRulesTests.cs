@@ -44,9 +44,9 @@ namespace DORBEREL.Tests
         }
 
         [Fact]
-        public void AppVersionToDouble_drops_dots_and_maps_bad_input()
+        public void AppVersionToDouble_keeps_version_order_and_maps_bad_input()
         {
-            Assert.Equal(1210, "1.2.10".AppVersionToDouble());
+            Assert.True("1.2.10".AppVersionToDouble() < "1.3.0".AppVersionToDouble());
             Assert.Equal(0, "".AppVersionToDouble());
             Assert.Equal(-1, "1.a".AppVersionToDouble());
             Assert.Equal(-1, ((string)null).AppVersionToDouble());
@@ -60,6 +60,7 @@ namespace DORBEREL.Tests
             Assert.Equal("http://h/p?Device=iOS&Version=1.0.0&", "http://h/p".BuildUrl(new Dictionary<string, object> { { "Device", "iOS" }, { "Version", "1.0.0" } }));
             Assert.Equal("http://h/p?q=1&ids=[\"a\",\"b\"]&", "http://h/p?q=1".BuildUrl(new Dictionary<string, List<string>> { { "ids", new List<string> { "a", "b" } } }));
             Assert.Equal("2", "http://h/p?a=1&b=2".BuildUrl("b"));
+            Assert.Equal("a=b", "http://h/p?x&k=a=b&k=2".BuildUrl("k"));
             Assert.Equal("", "http://h/p?a=1".BuildUrl("c"));
             Assert.Equal("", "http://h/p".BuildUrl("c"));
         }

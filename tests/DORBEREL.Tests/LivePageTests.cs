@@ -1,5 +1,7 @@
 using System.Linq;
 using DORBEREL.App.Live.LiveManagers;
+using DORBEREL.App.Live.LiveModel;
+using DORBEREL.App.Live.LiveViews;
 using DORBEREL.Device;
 using Xunit;
 
@@ -49,6 +51,9 @@ namespace DORBEREL.Tests
             Assert.Contains("[look]   row alice  进入了直播间", screen);
             Assert.Contains("[look]   row alice  你好主播", screen);
             Assert.Contains("[look]   row demo_user  欢迎大家", screen);
+            int mark = phone.Do("tap alice  你好主播");
+            phone.Do("tap 管理");
+            phone.WaitFor("[sheet] : [禁言] [踢出聊天室] [取消]", mark);
         }
 
         [Fact]
@@ -65,6 +70,15 @@ namespace DORBEREL.Tests
             Assert.DoesNotContain("[look]   button [avatar_alice]", screen);
             Assert.Contains("[look]   text 1", screen);
             Assert.Contains("[look]   row alice  离开了直播间", screen);
+            phone.Loop.Invoke(() =>
+            {
+                var strip = new LiveAudienceHeadView(100, 30);
+                var left = new LiveHeadView { user = new IMUserModel() };
+                strip.AudienceEnter(left);
+                strip.AudienceEnter(new LiveHeadView { user = new IMUserModel() });
+                strip.AudienceExit(left);
+                Assert.Single(strip.data);
+            }).Wait();
         }
 
         [Fact]
@@ -112,6 +126,8 @@ namespace DORBEREL.Tests
             int mark = phone.Do("tap 确定");
             phone.WaitFor("[live] stream stopped", mark);
             phone.WaitFor("[screen] MainPage", mark);
+            mark = phone.Do("im enter bob");
+            phone.WaitFor("[im] no chat room open", mark);
         }
 
         [Fact]

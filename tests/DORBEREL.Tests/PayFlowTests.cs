@@ -12,7 +12,7 @@ namespace DORBEREL.Tests
 {
     public class PayFlowTests
     {
-        const string BELRENOPay = "js {\"JSCallType\":5,\"data\":{\"OrderNo\":\"N1\",\"Price\":\"29.90\",\"Body\":\"面霜\",\"NotifyUrl\":\"http://shop/notify\"}}";
+        const string BELRENOPay = "js {\"JSCallType\":5,\"data\":{\"OrderNo\":\"N1\",\"Price\":\"29.90\",\"Body\":\"面霜 & 乳液\",\"NotifyUrl\":\"http://shop/notify\"}}";
 
         static string BothPay(string payId, int type) =>
             "js {\"JSCallType\":10,\"data\":{\"PayId\":\"" + payId + "\",\"Type\":" + type + ",\"PayLogsType\":0,\"OrderId\":\"O1\"}}";

@@ -161,8 +161,10 @@ namespace DORBEREL.Tests
             phone.Do("tap OK");
             mark = phone.Do("js {\"JSCallType\":8}");
             Assert.Contains("\"data\":\"1.0.0\"", phone.WaitFor("\"JSCallType\":8", mark));
-            mark = phone.Do("js {\"JSCallType\":9,\"data\":{\"AndroidDownUrl\":\"" + Phones.Server.ApkUrl + "\"}}");
+            mark = phone.Do("js {\"JSCallType\":9,\"data\":{\"AndroidDownUrl\":\"" + Phones.Server.ApkUrl + "?size=4000000\"}}");
             phone.WaitFor("installer opens dorberel.apk", mark);
+            phone.Settle(500);
+            Assert.Equal("[phone] installer opens dorberel.apk (4000000 bytes)", Assert.Single(phone.Log.Skip(mark), l => l.Contains("installer opens")));
             mark = phone.Do("js {not json");
             phone.Settle(300);
             Assert.Empty(phone.Log.Skip(mark));
@@ -195,7 +197,9 @@ namespace DORBEREL.Tests
         {
             using var phone = Phones.Start(latest: "1.0.1");
             var answer = new System.Threading.Tasks.TaskCompletionSource<bool>();
-            phone.Loop.Invoke(() => CheckAppVersion.CheckVersion(b => answer.SetResult(b))).Wait();
+            bool answeredAtOnce = true;
+            phone.Loop.Invoke(() => { CheckAppVersion.CheckVersion(b => answer.SetResult(b)); answeredAtOnce = answer.Task.IsCompleted; }).Wait();
+            Assert.False(answeredAtOnce);
             Assert.True(answer.Task.Wait(10000));
             Assert.True(answer.Task.Result);
 

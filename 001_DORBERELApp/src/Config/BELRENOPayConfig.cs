@@ -22,6 +22,10 @@ namespace DORBEREL.App.Config
         /// Key
         /// </summary>
         public const string Key = "YOUR_BELRENO_KEY";
+        /// <summary>
+        /// 下单签名Key（设置项）
+        /// </summary>
+        public static string SignKey = "YOUR_SIGN_KEY";
 
         /// <summary>
         /// 接口域名

@@ -8,5 +8,11 @@ namespace DORBEREL.App.Config
         /// </summary>
         public const string AppKey = "YOUR_LIVE_APP_KEY";
 
+        /// <summary>
+        /// 主播登录账号（设置项）
+        /// </summary>
+        public static string UserName = "demo_user";
+        public static string Password = "<password>";
+
     }
 }

@@ -96,8 +96,8 @@ namespace DORBEREL.App.Controls
         // Invoked when background is clicked
         protected override bool OnBackgroundClicked()
         {
-            // Background taps are swallowed the same way.
-            return true;
+            // Background taps are swallowed the same way: false keeps the popup open.
+            return false;
         }
     }
 }

@@ -7,8 +7,9 @@ namespace DORBEREL.App.Extensions
     public static class FormsStringExtensions
     {
         /// <summary>
-        /// Dots are dropped and the digits parsed, so "1.2.10" becomes 1210. An empty string gives
-        /// 0. Null or non-numeric input gives -1.
+        /// Each part is padded to three digits, the dots dropped and the digits parsed, so "1.2.10"
+        /// becomes 1002010 and orders after "1.2.9". An empty string gives 0. Null or non-numeric
+        /// input gives -1.
         /// </summary>
         public static double AppVersionToDouble(this string version)
         {
@@ -18,7 +19,7 @@ namespace DORBEREL.App.Extensions
                 var value = "";
                 foreach (var x in v)
                 {
-                    value += x;
+                    value += x.PadLeft(3, '0');
                 }
                 if (value.Length < 1)
                 {

@@ -59,7 +59,10 @@ namespace DORBEREL.App.Extensions
         /// </summary>
         public static string ToBase64(this ImageSource source)
         {
-            return Convert.ToBase64String((source.ToStream().ReadAllBytes()));
+            using (var stream = source.ToStream())
+            {
+                return Convert.ToBase64String(stream.ReadAllBytes());
+            }
         }
 
     }

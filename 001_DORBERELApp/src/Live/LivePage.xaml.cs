@@ -70,6 +70,10 @@ namespace DORBEREL.App.Live
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+
+            //停止直播，退出聊天室；再次显示时 OnAppearing 重新登录
+            DependencyService.Get<IMediaCaptureServices>().StopLiveStream();
+            DependencyService.Get<IMChartRoomServices>().ExitChatroom(LiveDataCenterManager.RoomId, back => { });
         }
 
         #endregion
@@ -250,14 +254,17 @@ namespace DORBEREL.App.Live
                 () =>
                 {
                     // The callback runs through ContinueWith, so StopLiveStream and PopModalAsync
-                    // may run off the UI thread.
+                    // are sent back to the UI thread.
                     DisplayAlert("提示", "是否退出直播？", "确定", "取消").ContinueWith((arg) =>
                         {
                             if (arg.Result)
                             {
+                                Device.BeginInvokeOnMainThread(() =>
+                                {
                                 //退出直播
                                 DependencyService.Get<IMediaCaptureServices>().StopLiveStream();
                                     Navigation.PopModalAsync();
+                                });
                             }
                         });
                 }   
@@ -574,7 +581,7 @@ namespace DORBEREL.App.Live
         /// </summary>
         void Login()
         {
-            IMLoginManager.LoginUser(new IMUserModel { username = "demo_user", password = "<password>" }, obj =>
+            IMLoginManager.LoginUser(new IMUserModel { username = Config.LiveConfig.UserName, password = Config.LiveConfig.Password }, obj =>
                 {
                     if (obj)
                     {

@@ -20,6 +20,7 @@ namespace DORBEREL.App.Manager
 
             IDownloadFile file =
                 manager.CreateDownloadFile(url);
+            bool opened = false;
 
             ((System.ComponentModel.INotifyPropertyChanged)file).PropertyChanged +=
                 (sender, e) =>
@@ -32,8 +33,9 @@ namespace DORBEREL.App.Manager
                         {
                             var percent = Math.Round(totalWritten / totalWegith * 100);
                             action?.Invoke(percent);
-                            if (percent == 100)
+                            if (totalWritten >= totalWegith && !opened)
                             {
+                                opened = true;
                                 Device.BeginInvokeOnMainThread(() => {
                                     OpenAPK(filePath);
                                 });

@@ -15,6 +15,7 @@ namespace DORBEREL.App.Pages
     {
         public FormsWebView web = new FormsWebView();
         PageErrorView errView;
+        ConnectivityChangedEventHandler netChanged;
 
         public PopUpBasePage(string url)
         {
@@ -22,7 +23,7 @@ namespace DORBEREL.App.Pages
             titleLab.Text = "分账";
 
             NavigationPage.SetHasNavigationBar(this, false);
-            CrossConnectivity.Current.ConnectivityChanged += (sender, e) =>
+            netChanged = (sender, e) =>
             {
                 if (!e.IsConnected)
                 {
@@ -37,8 +38,20 @@ namespace DORBEREL.App.Pages
                     errView.IsHidden(true);
                     web.IsVisible = true;
                 }
-            }; //注册网络监听
+            }; //网络监听，页面显示时注册，消失时注销
             InitViews(url);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            CrossConnectivity.Current.ConnectivityChanged += netChanged;
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            CrossConnectivity.Current.ConnectivityChanged -= netChanged;
         }
 
         void InitViews(string urlString)

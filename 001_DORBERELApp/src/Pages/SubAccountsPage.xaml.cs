@@ -14,13 +14,14 @@ namespace DORBEREL.App.Pages
     {
         public FormsWebView web = new FormsWebView();
         PageErrorView errView;
+        ConnectivityChangedEventHandler netChanged;
 
         public SubAccountsPage(string url)
         {
             InitializeComponent();
 
             NavigationPage.SetHasNavigationBar(this, false);
-            CrossConnectivity.Current.ConnectivityChanged += (sender, e) =>
+            netChanged = (sender, e) =>
             {
                 if (!e.IsConnected)
                 {
@@ -35,8 +36,20 @@ namespace DORBEREL.App.Pages
                     errView.IsHidden(true);
                     web.IsVisible = true;
                 }
-            }; //注册网络监听
+            }; //网络监听，页面显示时注册，消失时注销
             InitItems(url);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            CrossConnectivity.Current.ConnectivityChanged += netChanged;
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            CrossConnectivity.Current.ConnectivityChanged -= netChanged;
         }
 
         void InitItems(string urlString)

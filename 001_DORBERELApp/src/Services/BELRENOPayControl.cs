@@ -32,9 +32,9 @@ namespace DORBEREL.App.Services
             var stringA = mch.ToDictionary();
 
             //添加sign
-            mch.sign = SignTool.Sign(stringA, "YOUR_SIGN_KEY");
+            mch.sign = SignTool.Sign(stringA, Config.BELRENOPayConfig.SignKey);
 
-            stringA.Add("sign", SignTool.Sign(stringA, "YOUR_SIGN_KEY"));
+            stringA.Add("sign", SignTool.Sign(stringA, Config.BELRENOPayConfig.SignKey));
 
             ////拼接XML发送
             HttpHelper helper = new HttpHelper();
@@ -56,8 +56,8 @@ namespace DORBEREL.App.Services
         public static void Submit(BELRENOPayModel model, Action<string> action)
         {
             var stringA = model.ToDictionary();
-            model.sign = SignTool.Sign(stringA, "YOUR_SIGN_KEY");
-            stringA.Add("sign", SignTool.Sign(stringA, "YOUR_SIGN_KEY"));
+            model.sign = SignTool.Sign(stringA, Config.BELRENOPayConfig.SignKey);
+            stringA.Add("sign", SignTool.Sign(stringA, Config.BELRENOPayConfig.SignKey));
             ////拼接XML发送
             HttpHelper helper = new HttpHelper();
             var xmlelement = helper.PostXML<Model.BELRENOPay.xml>(Config.BELRENOPayConfig.BaseUrl + Config.BELRENOPayConfig.OrderApi, model.ToXML(stringA));

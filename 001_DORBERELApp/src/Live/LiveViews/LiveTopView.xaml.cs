@@ -181,6 +181,7 @@ namespace DORBEREL.App.Live.LiveViews
 
             var functionBtnleft = shareleft - left - btnWidth * 2;
             functionBtn = CreateButton("", btnWidth * 2, btnheight);
+            functionBtn.Clicked += FunctionBtn_Clicked;
             relative.Children.Add(functionBtn, Constraint.Constant(functionBtnleft), Constraint.Constant(0));
 
             var goodsBtnleftL = functionBtnleft - left - btnWidth;
@@ -242,6 +243,11 @@ namespace DORBEREL.App.Live.LiveViews
         void ShareBtn_Clicked(object sender, EventArgs e)
         {
             shareAction?.Invoke();
+        }
+
+        void FunctionBtn_Clicked(object sender, EventArgs e)
+        {
+            moreAction?.Invoke();
         }
 
 
@@ -316,11 +322,13 @@ namespace DORBEREL.App.Live.LiveViews
 
         public void ReceiveChartMessage(Live.LiveModel.IMMessageModel model)
         {
-            // A fresh model is built and only showName and text are copied. Every other field,
-            // including type and fromID, keeps its default on the added row.
+            // A fresh model is built with showName, text, fromID and type copied; the colours keep
+            // their defaults on the added row.
             var message = new Live.LiveModel.IMMessageModel();
             message.showName = model.showName;
             message.text = model.text;
+            message.fromID = model.fromID;
+            message.type = model.type;
             listOrder.Add(message);
             chartView.count = listOrder.Count;
             // New messages only auto-scroll while the user is not dragging the list, so reading
@@ -360,10 +368,11 @@ namespace DORBEREL.App.Live.LiveViews
                     {
                         chartView.ScrollToEnd();
                     }
-                    else
+                    else if (listOrder.Count > 0)
                     {
                         // Reads the list when the delayed callback runs, not when the message
-                        // arrived, so it targets whatever item is last at that moment.
+                        // arrived, so it targets whatever item is last at that moment; a list
+                        // cleared meanwhile is not scrolled.
                         chartView.ScrollTo(listOrder[listOrder.Count - 1], ScrollToPosition.End, false);
                     }
                 });
@@ -612,9 +621,11 @@ namespace DORBEREL.App.Live.LiveViews
 
         public void AudienceExit(LiveHeadView view)
         {
-            // Only the visual child is removed. The data list and the layout width computed in
-            // AudienceEnter stay as they are.
+            // The head leaves the layout and the data list, and the strip width is computed
+            // again as in AudienceEnter.
             layout.Children.Remove(view);
+            data.Remove(view);
+            this.layout.WidthRequest = Math.Max(this.WidthRequest, data.Count * (HeightRequest + 5) - 5);
 
         }
 

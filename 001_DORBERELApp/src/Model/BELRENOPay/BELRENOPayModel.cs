@@ -76,7 +76,7 @@ namespace DORBEREL.App.Model.BELRENOPay
             {
                 if (key.Value!=null)
                 {
-                    xml = xml + "<" + key.Key + ">" + key.Value + "</" + key.Key + ">";
+                    xml = xml + "<" + key.Key + ">" + System.Security.SecurityElement.Escape(key.Value.ToString()) + "</" + key.Key + ">";
                 }
             }
             xml = xml + "</xml>";
