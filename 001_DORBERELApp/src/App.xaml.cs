@@ -138,8 +138,8 @@ namespace DORBEREL.App
                     if (currVersion < getVersion)
                     {
                         string LocalKey = "NeedUpateVersion";
-                        string textstr = DependencyService.Get<IStorageService>().Get<string>(LocalKey, null);
-                        if (version == textstr)
+                        string savedVersion = DependencyService.Get<IStorageService>().Get<string>(LocalKey, null);
+                        if (version == savedVersion)
                         {
                             if (model.ForceUpdate)
                             {
@@ -148,7 +148,7 @@ namespace DORBEREL.App
                         }
                         else
                         {
-                            if (version != textstr)
+                            if (version != savedVersion)
                             {
                                 if (model.ForceUpdate)
                                 {

@@ -65,8 +65,6 @@ namespace DORBEREL.App
                 }
             };
 
-            var config = new HttpHelper();
-
         }
 
         protected override void OnAppearing()
@@ -82,7 +80,7 @@ namespace DORBEREL.App
                 isNeedReload = true;
             }
 
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 DependencyService.Get<IAndroidBackPressedServices>().OnBackPressed(isBack =>
                 {
@@ -190,7 +188,7 @@ namespace DORBEREL.App
                     {
                         Device.BeginInvokeOnMainThread(() => {
 
-                            TestCallBack(string.Empty);
+                            CheckVersionCallBack(string.Empty);
                         });
                     }
                     else if (WebViewConfig.TmpUrl == WebViewConfig.Url)
@@ -228,12 +226,12 @@ namespace DORBEREL.App
 
         }
 
-        void TestCallBack(string json)
+        void CheckVersionCallBack(string json)
         {
             Device.BeginInvokeOnMainThread(() => {
 
                
-                string s = string.Format("CheckVersion()");
+                string s = "CheckVersion()";
 
                 web.InjectJavascript(s);
             });
@@ -338,16 +336,16 @@ namespace DORBEREL.App
 
         }
 
-        async void ShaWeChatShare(LinkContent content1)
+        async void ShowWeChatShare(LinkContent shareContent)
         {
             var share = new DORBEREL.App.Controls.SharePopupPage("wx", "微信", "pyq", "朋友圈",((arg1, arg2) =>
             {
                 var content = new LinkContent();
-                content.title = content1.title;
-                content.description = content1.description;
-                content.webPageUrl = content1.webPageUrl;
+                content.title = shareContent.title;
+                content.description = shareContent.description;
+                content.webPageUrl = shareContent.webPageUrl;
                 content.bText = false;
-                content.img = content1.img;
+                content.img = shareContent.img;
 
                 var result = WXScene.Session;
                 if (arg1 == ActionSheetViewRetunType.Left)
@@ -417,7 +415,7 @@ namespace DORBEREL.App
             belreno.total_fee = (int)(Convert.ToDouble(payModel.Price) * 100.0);
             belreno.out_trade_no = payModel.OrderNo;
             belreno.mch_id = "YOUR_MCH_ID";
-            belreno.service = "unified.trade.pay";
+            belreno.service = BELRENOPayConfig.service;
             belreno.mch_create_ip = "127.0.0.1";
             belreno.total_fee = 1;
 
@@ -459,7 +457,7 @@ namespace DORBEREL.App
                 await Task.Delay(1000);
 
 
-                var config = new HttpHelper();
+                var httpHelper = new HttpHelper();
 
                 Dictionary<string, string> dic = new Dictionary<string, string>();
                 dic.Add("Type",((int)pay.Type).ToString());
@@ -467,7 +465,7 @@ namespace DORBEREL.App
                 dic.Add("PayLogsType", pay.PayLogsType.ToString());
 
 
-                var result = config.Post<DORBEREL.App.Model.APIResult>(APIPath.PayInfo, dic);
+                var result = httpHelper.Post<DORBEREL.App.Model.APIResult>(APIPath.PayInfo, dic);
 
 
                 if (result != null && result.Data != null)
@@ -522,7 +520,7 @@ namespace DORBEREL.App
                         }
                         else if (pay.Type == PayEnum.WeChatPay)
                         {
-                            DependencyService.Get<IWFTPayServices>().Pay(returnModel.TotalFee, "pay.weixin.app", returnModel.Token_Id, (arg) =>
+                            DependencyService.Get<IWFTPayServices>().Pay(returnModel.TotalFee, BELRENOPayConfig.WeChatPayType, returnModel.Token_Id, (arg) =>
                             {
                                 JSCallBackModel model = new JSCallBackModel();
                                 if (arg == "SUCCESS")
@@ -580,7 +578,7 @@ namespace DORBEREL.App
                 await Task.Delay(1000);
 
 
-                var config = new HttpHelper();
+                var httpHelper = new HttpHelper();
 
                 Dictionary<string, string> dic = new Dictionary<string, string>();
                 dic.Add("Type", ((int)pay.Type).ToString());
@@ -591,7 +589,7 @@ namespace DORBEREL.App
                 dic.Add("TimeStamp", pay.TimeStamp);
                 dic.Add("Version", pay.Version);
 
-                var result = config.Post<AppInterfaceResult>(APIPath.PayInfo_A, dic);
+                var result = httpHelper.Post<AppInterfaceResult>(APIPath.PayInfo_A, dic);
 
                 DependencyService.Get<IProgressHUD>().dismiss();
 
@@ -657,7 +655,7 @@ namespace DORBEREL.App
                         else if (pay.Type == PayEnum.WeChatPay)
                         {
 
-                            DependencyService.Get<IWFTPayServices>().Pay(returnModel.TotalFee, "pay.weixin.app", returnModel.Token_Id, (arg) =>
+                            DependencyService.Get<IWFTPayServices>().Pay(returnModel.TotalFee, BELRENOPayConfig.WeChatPayType, returnModel.Token_Id, (arg) =>
                             {
                                 if (arg == "SUCCESS")
                                 {
@@ -799,8 +797,8 @@ namespace DORBEREL.App
             {
                 var result = await Task.Run<UpLoadImageResultModel>(() =>
             {
-                var config = new HttpHelper();
-                return config.Post<object, UpLoadImageResultModel>(url, entity);
+                var httpHelper = new HttpHelper();
+                return httpHelper.Post<object, UpLoadImageResultModel>(url, entity);
             });
 
                 if (result.IsSuccess)
@@ -917,7 +915,7 @@ namespace DORBEREL.App
         {
 
 
-            var str = new SoftCallBackModel()
+            var model = new SoftCallBackModel()
             {
                 code = 1,
                 JSCallType = JSAPPCallType.IsInstallSoft,
@@ -931,8 +929,8 @@ namespace DORBEREL.App
                 IsInstall = DependencyService.Get<IWeChatServices>().IsInstalledWechat()
 
             };
-            str.data.Add(weChatInstall);
-            var result = JsonConvert.SerializeObject(str);
+            model.data.Add(weChatInstall);
+            var result = JsonConvert.SerializeObject(model);
             APPCallBack(result);
         }
 
@@ -960,7 +958,7 @@ namespace DORBEREL.App
                                 Device.BeginInvokeOnMainThread(
                                     () =>
                                     {
-                                        ShaWeChatShare(model.data);
+                                        ShowWeChatShare(model.data);
                                     });
 
                                 break;
@@ -996,8 +994,8 @@ namespace DORBEREL.App
 
                         case JSAPPCallType.AliPay:
                             {
-                                var belreno = Newtonsoft.Json.JsonConvert.DeserializeObject<JSBothPayModel>(obj);
-                                AliPay(belreno.data);
+                                var aliPay = Newtonsoft.Json.JsonConvert.DeserializeObject<JSBothPayModel>(obj);
+                                AliPay(aliPay.data);
 
                                 break;
                             }
@@ -1027,16 +1025,16 @@ namespace DORBEREL.App
                         case JSAPPCallType.BothPay:
                             {
 
-                                var versionUrl = Newtonsoft.Json.JsonConvert.DeserializeObject<JSWABothPayModel>(obj);
+                                var bothPay = Newtonsoft.Json.JsonConvert.DeserializeObject<JSWABothPayModel>(obj);
 
                                 if (GlobalConfig.ServerVersion > "1.0.0".AppVersionToDouble())
                                 {
-                                    BothPayMethodTwoAsync(versionUrl);
+                                    BothPayMethodTwoAsync(bothPay);
                                 }
                                 else
                                 {
 
-                                    BothPayMethodAsync(versionUrl);
+                                    BothPayMethodAsync(bothPay);
                                 }
 
                                 break;

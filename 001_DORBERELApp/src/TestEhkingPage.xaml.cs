@@ -25,7 +25,7 @@ namespace DORBEREL.App
 
 			btn2.Clicked += (sender, e) =>
 			{
-				ShaWeChatShare("");
+				ShowWeChatShare("");
 			};
 
 			btn3.Clicked += (sender, e) =>
@@ -36,8 +36,6 @@ namespace DORBEREL.App
 			btn4.Clicked += (sender, e) =>
 			{
 				TestLivePage page = new TestLivePage();
-				page = null;
-				page = new TestLivePage();
 				Navigation.PushModalAsync(page);
 			};
 
@@ -45,10 +43,10 @@ namespace DORBEREL.App
 
 
 
-		void ShaWeChatShare(string json)
+		void ShowWeChatShare(string json)
 		{
 
-			var sheet = new ActionSheetViewPage(this, "wx", "微信", "pyq", "朋友圈", new Action<ActionSheetViewRetunType, ActionSheetViewPage>((type, page) =>
+			var sheet = new ActionSheetViewPage(this, "wx", "微信", "pyq", "朋友圈", (type, page) =>
 			{
 				var content = new LinkContent();
 				content.title = "示例商城";
@@ -57,7 +55,7 @@ namespace DORBEREL.App
 				content.bText = false;
 				content.img = "https://ss3.bdstatic.com/70cFv8Sh_Q1YnxGkpoWK1HF6hhy/it/u=3196388272,1334063313&fm=206&gp=0.jpg";
 
-			}));
+			});
 			sheet.ShowActivityView();
 
 		}
@@ -65,7 +63,7 @@ namespace DORBEREL.App
 
 		void Login()
 		{
-			DependencyService.Get<IWeChatServices>().WeChatLogin(new Action<string>((obj) => {
+			DependencyService.Get<IWeChatServices>().WeChatLogin((obj) => {
 				var url = Config.WeChatConfig.WX_OAUTH_URL + "access_token?appid=" + Config.WeChatConfig.AppID + "&secret=" + Config.WeChatConfig.AppSecret + "&code=" + obj + "&grant_type=authorization_code";
 				HttpHelper _http = new HttpHelper();
 				var dic = _http.Get<Dictionary<string, string>>(url);
@@ -76,7 +74,7 @@ namespace DORBEREL.App
 					DisplayAlert("success", "openID=" + openId, "OK");
 				}
 
-			}));
+			});
 		}
 
 
@@ -95,15 +93,15 @@ namespace DORBEREL.App
 
 		}
 
-		void GetLoveUrl()
+		void CreateLiveChannel()
 		{
 			try
 			{
 				HttpHelper _http = new HttpHelper();
-				Dictionary<string, string> couponDic = new Dictionary<string, string>();
-				couponDic.Add("name", "频道名称");
-				couponDic.Add("type", "0");
-				var result = _http.Post<LiveChannelResultModel>("https://vcloud.163.com/app/channel/create", couponDic);
+				Dictionary<string, string> channelDic = new Dictionary<string, string>();
+				channelDic.Add("name", "频道名称");
+				channelDic.Add("type", "0");
+				var result = _http.Post<LiveChannelResultModel>(Config.LiveConfig.CreateLiveChannel, channelDic);
 				var c = result.code;
 			}
 			catch (Exception ex)

@@ -125,21 +125,21 @@ namespace DORBEREL.App.Live
 
             // Places the chat list above the bottom bar with an 80 gap, e.g. height 700 on
             // Android: 700 - 20 - 150 - 44 - 80 = 406.
-            double waterfallPlayerH = HeightRequest - statusbarHeight - chartHeight - bottomHeight - 80;
+            double chartViewY = HeightRequest - statusbarHeight - chartHeight - bottomHeight - 80;
             chartView = new LiveChartView(WidthRequest - 100, chartHeight);
-            relative.Children.Add(chartView, Constraint.Constant(0), Constraint.Constant(waterfallPlayerH));
+            relative.Children.Add(chartView, Constraint.Constant(0), Constraint.Constant(chartViewY));
 
 
             //消息View
             input = new LiveInputView(WidthRequest, inputHeight);
             // The input row sits directly under the chat list.
-            relative.Children.Add(input, Constraint.Constant(0), Constraint.Constant(waterfallPlayerH + chartHeight));
+            relative.Children.Add(input, Constraint.Constant(0), Constraint.Constant(chartViewY + chartHeight));
 
             // The input starts hidden and is revealed by the first bottom-bar action.
             input.Opacity = 0;
             // Space left below the input, used to lift it just above the keyboard, e.g. 700 - 40 -
             // (406 + 150) = 104.
-            inputDistanceBottom = HeightRequest - inputHeight - (waterfallPlayerH + chartHeight);
+            inputDistanceBottom = HeightRequest - inputHeight - (chartViewY + chartHeight);
 
             if (Device.RuntimePlatform == Device.iOS)
             {

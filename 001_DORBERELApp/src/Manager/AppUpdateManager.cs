@@ -27,13 +27,13 @@ namespace DORBEREL.App.Manager
                 {
                     if (e.PropertyName == "TotalBytesExpected" || e.PropertyName == "TotalBytesWritten")
                     {
-                        var totalWegith = (sender as IDownloadFile).TotalBytesExpected;
+                        var totalExpected = (sender as IDownloadFile).TotalBytesExpected;
                         var totalWritten = (sender as IDownloadFile).TotalBytesWritten;
-                        if (totalWegith > 0)
+                        if (totalExpected > 0)
                         {
-                            var percent = Math.Round(totalWritten / totalWegith * 100);
+                            var percent = Math.Round(totalWritten / totalExpected * 100);
                             action?.Invoke(percent);
-                            if (totalWritten >= totalWegith && !opened)
+                            if (totalWritten >= totalExpected && !opened)
                             {
                                 opened = true;
                                 Device.BeginInvokeOnMainThread(() => {

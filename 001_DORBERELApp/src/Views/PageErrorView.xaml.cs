@@ -23,7 +23,7 @@ namespace DORBEREL.App.Views
         {
             InitializeComponent();
             Content = relative;
-            IniViews(true);
+            InitViews(true);
             btn.Clicked += delegate
             {
                 IsVisible = false;
@@ -37,7 +37,7 @@ namespace DORBEREL.App.Views
         {
             InitializeComponent();
             Content = relative;
-            IniViews(isHaveBar);
+            InitViews(isHaveBar);
             btn.Clicked += delegate
             {
                 IsVisible = false;
@@ -51,7 +51,7 @@ namespace DORBEREL.App.Views
         /// The layout is sized from the screen, not from the parent. When isHave is false the top
         /// bar has height 0.
         /// </summary>
-        void IniViews(bool isHave)
+        void InitViews(bool isHave)
         {
             var displayService = DependencyService.Get<IDisplayService>();
             double width = displayService.WidthRequestInInches(displayService.ScreenWidthInches());

@@ -33,7 +33,7 @@ namespace DORBEREL.App.Live.LiveViews
             var left = 10d;
             // The self panel is three bar heights wide. With height 40 it is 120 x 32 at (10,4),
             // and the heads strip sits at x 90, y 8, is 24 high and is width - 120 wide.
-            var nameHeght = this.HeightRequest * 3;
+            var selfWidth = this.HeightRequest * 3;
 
             bgView.WidthRequest = this.WidthRequest;
             bgView.HeightRequest = this.HeightRequest;
@@ -44,7 +44,7 @@ namespace DORBEREL.App.Live.LiveViews
             var top = 4d;
             // Argument order is (width, height). The self panel is inset by top on both edges, so
             // it fits inside the bar.
-            selfV = new LiveSelfView(nameHeght, this.HeightRequest - 2 * top);
+            selfV = new LiveSelfView(selfWidth, this.HeightRequest - 2 * top);
             relative.Children.Add(selfV, Constraint.Constant(left), Constraint.Constant(top));
 
             var right = this.WidthRequest - selfV.WidthRequest;

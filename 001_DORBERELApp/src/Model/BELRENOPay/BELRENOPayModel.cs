@@ -84,7 +84,7 @@ namespace DORBEREL.App.Model.BELRENOPay
         }
     }
 
-    public class WTFPayResultModel
+    public class WFTPayResultModel
     {
     }
 }
