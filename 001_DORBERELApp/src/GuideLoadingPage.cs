@@ -43,14 +43,14 @@ namespace DORBEREL.App
         {
             var scroolview = new GuideScrollView(imgs);
             relative.Children.Add(scroolview, Constraint.Constant(0), Constraint.Constant(0));
-            scroolview.pageAction += new Action<int>((obj) => {
+            scroolview.pageAction += (obj) => {
                 pageV.SetCurrentPage(obj);
-            });
+            };
 
             pageV = new GuidePageView(imgs.Count);
             var x = (WidthRequest - pageV.WidthRequest) / 2;
             var y = HeightRequest - pageV.HeightRequest - 20;
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 y -= 20;
             }

@@ -35,7 +35,7 @@ namespace DORBEREL.App
             view.SetCurrentPage(count);
             if (max== count+1)
             {
-                var width = WidthRequest * 0.6666666666666666;
+                var width = WidthRequest * 2 / 3;
                 var height = width * 0.17;
                 var bt = new CustomButton()
                 {
@@ -44,7 +44,7 @@ namespace DORBEREL.App
                     BorderRadius = (int)height / 2,
                     Opacity = 0.6,
                     BackgroundColor = Color.Black,
-                    Text = $"开启生活",
+                    Text = "开启生活",
                     TextColor = Color.White,
                 };
               

@@ -198,7 +198,6 @@ namespace DORBEREL.App
             {
                 try
                 {
-                    var framework = this.GetType().GetTypeInfo().Assembly;
                     var content = new ByteArrayContent(bytes);
                     content.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
                     content.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data")

@@ -16,7 +16,7 @@ namespace DORBEREL.App
 
 			btn1.Clicked += (sender, e) =>
 			{
-                BELRENOPayControl.testPay("pay.weixin.app");
+                BELRENOPayControl.testPay(BELRENOPayConfig.WeChatPayType);
 			};
 
 			btn2.Clicked += (sender, e) =>
@@ -33,9 +33,9 @@ namespace DORBEREL.App
                 order.inputCharset = "utf-8";
                 order.itBPay = "30m";
                 order.paymentType = "1";
-                DependencyService.Get<IAliPayServices>().Pay(order, new Action<Model.AliPay.PayResultModel>((obj)=>{
+                DependencyService.Get<IAliPayServices>().Pay(order, (obj)=>{
 
-                }));
+                });
 			};
 
 			btn3.Clicked += (sender, e) =>

@@ -13,7 +13,7 @@ namespace DORBEREL.App
 
             btn1.Clicked += (sender, e) =>
             {
-				DependencyService.Get<IImagePickerServices>().OpenCamera(false, new System.Action<ImagePickerResult>((result) =>
+				DependencyService.Get<IImagePickerServices>().OpenCamera(false, (result) =>
 				{
 					if (!result.IsCanceled)
 					{
@@ -23,7 +23,7 @@ namespace DORBEREL.App
 
 					}
 
-				}));
+				});
 
             };
 

@@ -19,7 +19,7 @@ namespace DORBEREL.App.Controls
 			relative = new RelativeLayout ();
 			// Height is fixed at this ratio of the width; for a 370-wide screen the sheet is 250
 			// high.
-			double k = 0.6756756756756757;
+			double k = 250.0 / 370;
 			WidthRequest = screenWidth;
 			HeightRequest =k*WidthRequest;
 			BackgroundColor = Color.Transparent;

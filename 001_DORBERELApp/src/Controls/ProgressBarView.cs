@@ -13,7 +13,7 @@ namespace DORBEREL.App.Controls
         public ProgressBarView()
         {
 
-            var _top = new Label()
+            top = new Label()
             {
                 HeightRequest = 2,
                 HorizontalOptions = LayoutOptions.Start,
@@ -21,7 +21,6 @@ namespace DORBEREL.App.Controls
                 BackgroundColor = Color.Transparent
             };
 
-            top= _top;
             Content = top;
             top.BackgroundColor = Color.FromRgb(173, 148, 105);
         }

@@ -48,7 +48,7 @@ namespace DORBEREL.App.Model
                 string sign = SignTool.Sign(dict, "YOUR_SIGN_KEY");
                 // On Android, reading Sign URL-encodes data after signing. Each further read
                 // therefore signs the encoded value and encodes it again, so read it only once.
-                if (Xamarin.Forms.Device.RuntimePlatform == "Android")
+                if (Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.Android)
                 {
                     data = System.Net.WebUtility.UrlEncode(data);
                 }

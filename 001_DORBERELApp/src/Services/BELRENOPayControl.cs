@@ -16,7 +16,7 @@ namespace DORBEREL.App.Services
             //生成签名参数
             BELRENOPayModel mch = new BELRENOPayModel();
             mch.mch_id = "YOUR_MCH_ID";
-            mch.service = "unified.trade.pay";
+            mch.service = Config.BELRENOPayConfig.service;
             mch.out_trade_no = GuidTool.GuidTo16String();
             mch.body = "测试商品";
             // total_fee is an int and later goes to native Pay as the amount.
@@ -50,8 +50,8 @@ namespace DORBEREL.App.Services
             }
         }
         /// <summary>
-        /// Same flow as testPay, with type fixed to "pay.weixin.app". action always gets either the
-        /// native result or a failure message.
+        /// Same flow as testPay, with type fixed to BELRENOPayConfig.WeChatPayType. action always
+        /// gets either the native result or a failure message.
         /// </summary>
         public static void Submit(BELRENOPayModel model, Action<string> action)
         {
@@ -63,7 +63,7 @@ namespace DORBEREL.App.Services
             var xmlelement = helper.PostXML<Model.BELRENOPay.xml>(Config.BELRENOPayConfig.BaseUrl + Config.BELRENOPayConfig.OrderApi, model.ToXML(stringA));
             if (xmlelement.status == 0)
             {
-                DependencyService.Get<IWFTPayServices>().Pay(model.total_fee, "pay.weixin.app", xmlelement.token_id, action);
+                DependencyService.Get<IWFTPayServices>().Pay(model.total_fee, Config.BELRENOPayConfig.WeChatPayType, xmlelement.token_id, action);
             }
             else
             {
